@@ -115,7 +115,7 @@ namespace MedicalAndSurgical.Controllers
             if (!p)
             {
                 i.save(s);
-                return RedirectToAction("HomePage");
+                return RedirectToAction("Index");
             }
             else
             {

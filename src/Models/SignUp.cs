@@ -8,6 +8,21 @@ using System.Web;
 
 namespace MedicalAndSurgical.Models
 {
+    public class SignUp
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+    }
+
+    public class ContactU
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Message { get; set; }
+        public string Date { get; set; }
+    }
+
     public class SignUpClass : SignUpInterface
     
     {

@@ -2,6 +2,14 @@ using System.Web;
 
 namespace MedicalAndSurgical.Models
 {
+    public class Store
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string PhoneNo { get; set; }
+        public string Address { get; set; }
+    }
+
     public class StoreClass : StoreInterface 
     {
         SurgicalEntities6 c = new SurgicalEntities6();
@@ -9,7 +17,6 @@ namespace MedicalAndSurgical.Models
         public Store getStore(Store st)
         {
             var obj = c.Stores.Find(st.Id);
-            obj.Id = 5;
 
             return obj;
         }

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="MedicalAndSurgical.MvcApplication" Language="C#" %>
