@@ -3,21 +3,42 @@
 set -u
 cd "$(dirname "$0")/.."
 dotnet build src -nologo -v q || exit 1
-rm -f src/App_Data/Surgical.db
+db=src/App_Data/Surgical.db
+rm -f $db
 export PORT=${TEST_PORT:-18080}
 ./start.sh > /tmp/medicalandsurgical-test.log 2>&1 &
 trap 'kill $!; wait' EXIT
 base=http://127.0.0.1:$PORT
 for i in $(seq 60); do curl -sf -o /dev/null "$base/" && break; sleep 1; done
 passed=0 failed=0
-check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $1"; fi; }
+result() { if [ $? = 0 ]; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $1"; fi; }
 get() { curl -s -m 120 "$base/$1"; }
 post() { curl -s -m 120 -o /dev/null -w '%{redirect_url}' -d "$2" "$base/$1"; }
 has() { get "$1" | grep -q "$2"; }
+rows() { get "$1" | grep -o "<td>$2</td>" | wc -l; }
 
-check "home page through the layout" 'has "" "<title>Medical and Surgical" && has "" "/Home/SignUp\""'
-check "Check is false for an unknown name" '[ "$(get "Home/Check?Uname=ann")" = false ]'
-check "SignUpAdd saves a new admin" '[ "$(post Home/SignUpAdd "Name=ann&Password=pw")" = "$base/" ] && [ "$(get "Home/Check?Uname=ann")" = true ]'
+has "" "<title>Medical and Surgical" && has "" '"/Home/SignUp"'; result "home page through the layout"
+[ "$(get "Home/Check?Uname=ann")" = false ] && [ "$(post Home/SignUpAdd "Name=ann&Password=pw")" = "$base/" ] &&
+  [ "$(get "Home/Check?Uname=ann")" = true ]; result "SignUpAdd saves a new admin, Check then says true"
+[ "$(post Home/SignUpAdd "Name=ann&Password=pw")" = "$base/Home/SignUp" ]; result "signing up again goes back to SignUp"
+[ "$(post Home/SignInCheck "Name=ann&Password=pw")" = "$base/Home/UpdateStock" ] &&
+  [ "$(post Home/SignInCheck "Name=ann&Password=no")" = "$base/Home/SignIn" ]; result "SignInCheck: right ones to UpdateStock, wrong back to SignIn"
+post Home/DeleteAdminCheck "Name=ann&Password=no" > /dev/null; [ "$(get "Home/Check?Uname=ann")" = true ] &&
+  post Home/DeleteAdminCheck "Name=ann&Password=pw" > /dev/null && [ "$(get "Home/Check?Uname=ann")" = false ]; result "DeleteAdminCheck removes only on the right password"
+post Home/ContactSave "Name=bob&Message=need+gloves" > /dev/null; has Home/ContactReply "<td>bob</td><td>need gloves</td><td>[0-9]"; result "a contact message shows on ContactReply with its date"
+[ "$(get "Home/PutNames?Uname=Paracetamol" | grep -o '"PName":"[^"]*"' | tr -d '\n')" = '"PName":"Paracetamol 500mg""PName":"Panadol 500mg"' ] &&
+  [ "$(get "Home/Detail?Uname=Panadol+500mg" | grep -o '"PName":"[^"]*","Price":30')" = '"PName":"Panadol 500mg","Price":30' ]; result "PutNames lists that generic name only, Detail the named product"
+has "Home/UpdateStoreWork?Id=2" 'name="Id" type="hidden" value="2"' && post Home/UpdateStoreCheck "Id=2&Name=Renamed&PhoneNo=1&Address=Here" > /dev/null &&
+  [ "$(sqlite3 $db "select group_concat(Name, '|') from Stores")" = "City Medical Store|Renamed|Care Surgical|Health Point" ]; result "updating store 2 changes store 2 and no other"
+has "Home/StockUpdateWork?Id=3" 'value="Ansell Surgical Glove"' && post Home/UpdateStockCheck "Id=3&PName=Ansell+Glove+7&Price=45&PSID=2&Quantity=321" > /dev/null &&
+  has Product/StockGlove "<td>Ansell Glove 7</td><td>Surgical Glove</td><td>45</td><td>321</td>"; result "a stock update shows on the product's stock page"
+post Home/StoreAddWork "Name=New+Store&PhoneNo=5&Address=There" > /dev/null; has Product/CustmorList "<td>New Store</td><td>5</td><td>There</td>"; result "a store added shows on CustmorList"
+
+bad=$(for page in $(grep -o 'ActionResult [A-Za-z]*' src/Controllers/ProductController.cs | cut -d' ' -f2); do
+  curl -sf -m 120 -o /dev/null "$base/Product/$page" || echo "$page"; done)
+[ -z "$bad" ]; result "every Product page opens: $bad"
+[ "$(rows Product/StockBlood "[^<]*Blood Bag[^<]*")" = 4 ] && ! has Product/StockBlood Paracetamol; result "a Stock page shows its category's products only"
+[ "$(rows Product/ClientBlood "[^<]*")" = 9 ] && [ "$(rows Product/ClientBlood Renamed)" = 1 ]; result "a Client page shows each store of its category once"
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
