@@ -4,7 +4,7 @@ set -eu
 cd "$(dirname "$0")"
 root=$PWD/src
 port=${PORT:-8080}
-fcgi=${FCGI_PORT:-$((port + 1000))}
+fcgi=$((port + 1000))
 [ -f "$root/bin/MedicalAndSurgical.dll" ] || dotnet build "$root" -nologo -v q
 [ -f "$root/App_Data/Surgical.db" ] || sqlite3 "$root/App_Data/Surgical.db" < "$root/App_Data/Surgical.sql"
 run=$(mktemp -d)
