@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Security;
 using Ninject;
 using MedicalAndSurgical.Models;
 
@@ -36,34 +37,40 @@ namespace MedicalAndSurgical.Controllers
         {
             return View();
         }
+        [Authorize]
         public ActionResult StoreAdd()
         {
             return View();
         }
         [HttpPost]
+        [Authorize]
         public ActionResult StoreAddWork(Store s)
         {
            j.addStore(s);
            return RedirectToAction("UpdateStock");
 
         }
+        [Authorize]
         public ActionResult StockUpdateWork(Product p)
         {
             var x= k.getStock(p.Id);
             return View(x);
         }
         [HttpPost]
+        [Authorize]
         public ActionResult UpdateStockCheck(Product s)
         {
             k.updateStock(s);
             return RedirectToAction("UpdateStock");
         }
+        [Authorize]
         public ActionResult UpdateStoreWork(Store st)
         {
          var x=j.getStore(st);
           return View(x);
         }
         [HttpPost]
+        [Authorize]
         public ActionResult UpdateStoreCheck(Store p)
         {
             j.upDateStore(p);
@@ -82,6 +89,7 @@ namespace MedicalAndSurgical.Controllers
            bool p= i.signIn(st);
             if (p)
             {
+                FormsAuthentication.SetAuthCookie(st.Name, false);
                 return RedirectToAction("UpdateStock");
             }
             else
@@ -134,6 +142,7 @@ namespace MedicalAndSurgical.Controllers
             i.saveContact(u);
             return RedirectToAction("ContactUS");
         }
+        [Authorize]
         public ActionResult ContactReply()
         {
             List<ContactU> p = i.getData();
@@ -186,10 +195,12 @@ namespace MedicalAndSurgical.Controllers
             return Json(product, JsonRequestBehavior.AllowGet);
         }
 
+        [Authorize]
         public ActionResult UpdateStock()
         {
             return View();
         }
+        [Authorize]
         public ActionResult StoreUpdate()
         {
             return View();

@@ -61,7 +61,7 @@ namespace MedicalAndSurgical.Models
             foreach (var sp in ob)
             {
                 //Seprating the Store IDs
-                var get10 = sp.Split(',');
+                var get10 = (sp ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var sp2 in get10)
                 {
                     //Puting all the IDs in List id9

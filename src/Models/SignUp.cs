@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
         //This is the Class of Sign up with all the required methods
 
@@ -30,6 +31,7 @@ namespace MedicalAndSurgical.Models
 
         public void save(SignUp st)
         {
+            st.Password = Crypto.HashPassword(st.Password ?? "");
             c.SignUps.Add(st);
             c.SaveChanges();
             c.Dispose();
@@ -37,8 +39,8 @@ namespace MedicalAndSurgical.Models
         //Checking if user is already there and the authority granted
         public bool signIn(SignUp st)
         {
-            var names = from y in (c.SignUps)
-                        where y.Name == st.Name && y.Password == st.Password
+            var names = from y in c.SignUps.AsEnumerable()
+                        where y.Name == st.Name && Crypto.VerifyHashedPassword(y.Password, st.Password ?? "")
                         select y;
             bool check;
             if (names.Count() > 0)
@@ -58,8 +60,8 @@ namespace MedicalAndSurgical.Models
         public void DeleteAdmin(SignUp st)
         {
 
-            var names = from y in (c.SignUps)
-                        where y.Name == st.Name && y.Password == st.Password
+            var names = from y in c.SignUps.AsEnumerable()
+                        where y.Name == st.Name && Crypto.VerifyHashedPassword(y.Password, st.Password ?? "")
                         select y;
             //checking for Admin before deletion.
             if (names.Count() > 0)
