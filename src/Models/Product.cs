@@ -47,56 +47,56 @@ namespace MedicalAndSurgical.Models
         public List<Store> Clients(int id)
         {
 
-            List<Product> rData2 = (from x in c.Products
+            List<Product> products = (from x in c.Products
                                     where x.PSID == id
                                     select x).ToList();
-            List<string> ob = new List<string>();
-            foreach (var x in rData2)
+            List<string> storeIds = new List<string>();
+            foreach (var x in products)
             {
-                ob.Add(x.StoreIDs);
+                storeIds.Add(x.StoreIDs);
             }
             
 
-            List<int> id9 = new List<int>();
-            foreach (var sp in ob)
+            List<int> ids = new List<int>();
+            foreach (var sp in storeIds)
             {
                 //Seprating the Store IDs
-                var get10 = (sp ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (var sp2 in get10)
+                var splitIds = (sp ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (var sp2 in splitIds)
                 {
-                    //Puting all the IDs in List id9
-                    id9.Add(int.Parse(sp2));
+                    //Puting all the IDs in List ids
+                    ids.Add(int.Parse(sp2));
                 }
 
 
             }
-            List<int> Insert4 = new List<int>();
+            List<int> uniqueIds = new List<int>();
            
-                bool Unique = false;
-                for (int i = 0; i < id9.Count(); i++)
+                bool duplicate = false;
+                for (int i = 0; i < ids.Count(); i++)
                 {
-                    foreach (int f in Insert4)
+                    foreach (int f in uniqueIds)
                     {
-                        if (id9[i] == f)
+                        if (ids[i] == f)
                         {
-                            Unique = true;
+                            duplicate = true;
                         }
 
                     }
-                    if (!Unique)
+                    if (!duplicate)
                     {
-                        Insert4.Add(id9[i]);
+                        uniqueIds.Add(ids[i]);
                     }
-                    Unique = false;
+                    duplicate = false;
                 }
             
             List<Store> Stores = new List<Store>();
           
-            for (int i = 0; i < Insert4.Count(); i++)
+            for (int i = 0; i < uniqueIds.Count(); i++)
                 {
 
-                    var Madical = c.Stores.Find(Insert4[i]);
-                    Stores.Add(Madical);
+                    var store = c.Stores.Find(uniqueIds[i]);
+                    Stores.Add(store);
                 }
 
             
@@ -109,20 +109,20 @@ namespace MedicalAndSurgical.Models
 
         {
 
-            List<Product> rData2 = (from x in c.Products
+            List<Product> products = (from x in c.Products
                    where x.PSID == id
                    select x).ToList();
 
-            return rData2;
+            return products;
         }
 
         public object custmorList()
         {
-            List<Product> rData2 = (from x in c.Products
+            List<Product> products = (from x in c.Products
                                     where x.PSID == 2
                                     select x).ToList();
 
-            return rData2;
+            return products;
         }
 
 
