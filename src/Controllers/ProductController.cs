@@ -41,9 +41,7 @@ namespace MedicalAndSurgical.Controllers
             public ActionResult ClientBlood()
             {
           
-                List<Store> obj = new List<Store>();
-
-                obj = i.Clients(1);
+                var obj = i.Clients(1);
 
                 return View(obj);
             }
